@@ -5,6 +5,7 @@ using UnityEngine;
 var ctrl = new ctrl_model();
 Component[] scripts = { ctrl, new showmodel() };
 foreach (var s in scripts) s.SendMessage("Start");
+Time.deltaTime = 1 / 60f;
 for (string line; (line = System.Console.ReadLine()) != null;)
 {
     try
@@ -14,7 +15,6 @@ for (string line; (line = System.Console.ReadLine()) != null;)
             Input.touches.Add(new Touch { phase = TouchPhase.Moved, deltaPosition = new Vector2 { x = float.Parse(word[1]) } });
         else
             foreach (var s in scripts) s.SendMessage(word[0], word[1]);
-        Time.deltaTime = 1 / 60f;
         for (int i = 0; i < 60; i++, Input.touches.Clear())
             foreach (var s in scripts) s.SendMessage("Update");
         System.Console.WriteLine($"{ctrl.transform.position} {ctrl.transform.rotation} [{string.Join(", ", Object.scene.ConvertAll(o => o.name))}]");

@@ -38,8 +38,11 @@ public class Transform
         var v = System.Numerics.Vector3.Transform(new(translation.x, translation.y, translation.z), relativeTo.rotation);
         position = new Vector3(position.x + v.X, position.y + v.Y, position.z + v.Z);
     }
-    public void Rotate(Vector3 eulers) =>
-        rotation *= Quaternion.CreateFromYawPitchRoll(eulers.y * MathF.PI / 180, eulers.x * MathF.PI / 180, eulers.z * MathF.PI / 180);
+    public void Rotate(Vector3 eulers)
+    {
+        var radians = eulers * (MathF.PI / 180);
+        rotation *= Quaternion.CreateFromYawPitchRoll(radians.y, radians.x, radians.z);
+    }
 }
 public struct Vector3
 {
