@@ -10,11 +10,11 @@ for (string line; (line = System.Console.ReadLine()) != null;)
 {
     try
     {
-        var word = line.Split(' ');
-        if (word[0] == "swipe")
-            Input.touches.Add(new Touch { phase = TouchPhase.Moved, deltaPosition = new Vector2 { x = float.Parse(word[1]) } });
+        var words = line.Split(' ');
+        if (words[0] == "swipe")
+            Input.touches.Add(new Touch { phase = TouchPhase.Moved, deltaPosition = new Vector2 { x = float.Parse(words[1]) } });
         else
-            foreach (var s in scripts) s.SendMessage(word[0], word[1]);
+            foreach (var s in scripts) s.SendMessage(words[0], words[1]);
         for (int i = 0; i < 60; i++, Input.touches.Clear())
             foreach (var s in scripts) s.SendMessage("Update");
         System.Console.WriteLine($"{ctrl.transform.position} {ctrl.transform.rotation} [{string.Join(", ", Object.scene.ConvertAll(o => o.name))}]");

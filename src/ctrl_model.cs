@@ -22,9 +22,9 @@ public class ctrl_model : MonoBehaviour
 
     public void move_model_height(string height)//改变机器人高度
     {
-        Vector3 a = transform.position;
+        Vector3 position = transform.position;
         // Height h gives y = -2 - h * 0.1, so "10" gives y = -3. Non-numeric text throws.
-        transform.position = new Vector3(a.x, -2 - float.Parse(height) * 0.1f, a.z);
+        transform.position = new Vector3(position.x, -2 - float.Parse(height) * 0.1f, position.z);
     }
 
     // 移动
