@@ -73,10 +73,9 @@ public class ctrl_model : MonoBehaviour
                 if (Input.GetTouch(0).phase == TouchPhase.Moved)
                 {
                     Touch oneTouch = Input.GetTouch(0);
-                    Vector2 oneTouchDeltaPosition = oneTouch.deltaPosition;
                     // Each pixel of horizontal swipe spins the model one degree about its local
                     // vertical axis.
-                    transform.Rotate(Vector3.down * oneTouchDeltaPosition.x);
+                    transform.Rotate(Vector3.down * oneTouch.deltaPosition.x);
                 }
             }
         }
